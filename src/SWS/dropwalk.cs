@@ -1,0 +1,23 @@
+using UnityEngine;
+using SWS;
+
+
+namespace SWS{
+public class dropwalk : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+			if(drop.drop1){
+				gameObject.GetComponent<Animator> ().enabled = true;
+				gameObject.GetComponent<splineMove> ().enabled = true;
+				
+			}
+	}
+}
+
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class disablepath : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+        gameObject.SetActive(false);
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides the stacked box and barrel loads at start, so the truck begins empty.
+/// </summary>
+public class manageload : MonoBehaviour {
+
+	public GameObject  uperbox;
+	public GameObject  uperbarel;
+	
+
+	// Use this for initialization
+	void Start () {
+		uperbox.SetActive (false);
+		uperbarel.SetActive (false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
