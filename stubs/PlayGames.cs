@@ -1,0 +1,12 @@
+// Stand-in for the Google Play Games bindings that the scripts' interfaces name: empty classes.
+namespace Com.Google.Android.Gms.Common.Api
+{
+    public class Status { }
+    public class PendingResult<R> { }
+    public class GoogleApiClient { }
+}
+
+namespace Com.Google.Android.Gms.Games.Stats
+{
+    public class Stats_LoadPlayerStatsResultObject { }
+}
