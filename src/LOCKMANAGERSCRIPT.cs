@@ -157,14 +157,11 @@ public class LOCKMANAGERSCRIPT : MonoBehaviour
 					b13.SetActive (true);
 					lock13.SetActive (false);
 			}
-			/// <summary>
-			/// This uses b15/lock15 instead of b14/lock14, so unlocking 14 shows button 15.
-			/// </summary>
 			public void unlocklevel14() {
 				Debug.Log ("14       f");
 					unlocklevel13();
-					b15.SetActive (true);
-					lock15.SetActive (false);
+					b14.SetActive (true);
+					lock14.SetActive (false);
 			}
 			public void unlocklevel15() {
 				unlocklevel14();

@@ -3,58 +3,6 @@ using System.Collections;
 using admob;
 using Heyzap;
 
-public class MENULOADADS : MonoBehaviour {
-
-
-
-
-    // Use this for initialization
-    void Start () {
-
-        admob.Admob.Instance().initAdmob("YOUR_ADMOB_INTERSTITIAL_ID", "YOUR_ADMOB_INTERSTITIAL_ID");
-        admob.Admob.Instance().loadInterstitial();
-        admob.Admob.Instance().removeNativeBanner("Nativelarge_RIGHT");
-        admob.Admob.Instance().removeNativeBanner("Nativelarge_left");
-        admob.Admob.Instance().removeNativeBanner("Nativesmall_right");
-        admob.Admob.Instance().removeNativeBanner("Nativesmall_left");
-        admob.Admob.Instance().showNativeBannerRelative(new AdSize(480, 320), AdPosition.MIDDLE_CENTER, 0, "YOUR_ADMOB_NATIVE_LARGE_RIGHT_ID", "Nativelarge_RIGHT");
-
-
-
-    }
-	
-	// Update is called once per frame
-	void Update () {
-	
-	}
-}
-
-public class Panelads : MonoBehaviour
-{
-
-
-
-    // Use this for initialization
-    void Start()
-    {
-
-        admob.Admob.Instance().removeNativeBanner("Nativesmall_right");
-
-        admob.Admob.Instance().showNativeBannerRelative(new AdSize(280, 250), AdPosition.BOTTOM_RIGHT, 0, "YOUR_ADMOB_NATIVE_LARGE_RIGHT_ID", "Nativelarge_RIGHT");
-        admob.Admob.Instance().showNativeBannerRelative(new AdSize(280, 80), AdPosition.TOP_LEFT, 0, "YOUR_ADMOB_NATIVE_SMALL_LEFT_ID", "Nativesmall_left");
-
-
-
-    }
-
-    // Update is called once per frame
-    void Update()
-    {
-
-    }
-}
-
-
 public class loadingads : MonoBehaviour {
 	public GameObject sound;
 	// Use this for initialization

@@ -83,43 +83,7 @@ namespace EVP{
 			
 		}
 		
-		/// <summary>
-		/// Re-runs the level setup every frame, which pins the vehicle to the start point and
-		/// reactivates the level objects continuously.
-		/// </summary>
 		void Update () {
-
-			if (sceneManager.level == 1) {
-				level1 ();
-			} else if (sceneManager.level == 2) {
-				level2 ();
-			} else if (sceneManager.level == 3) {
-				level3 ();
-			} else if (sceneManager.level == 4) {
-				level4 ();
-			} else if (sceneManager.level == 5) {
-				level5 ();
-			} else if (sceneManager.level == 6) {
-				level6 ();
-			} else if (sceneManager.level == 7) {
-				level7 ();
-			} else if (sceneManager.level == 8) {
-				level8 ();
-			} else if (sceneManager.level == 9) {
-				level9 ();
-			} else if (sceneManager.level == 10) {
-				level10 ();
-			} else if (sceneManager.level == 11) {
-				level11 ();
-			} else if (sceneManager.level == 12) {
-				level12 ();
-			} else if (sceneManager.level == 13) {
-				level13 ();
-			} else if (sceneManager.level == 14) {
-				level14 ();
-			} else if (sceneManager.level == 15) {
-				level15 ();
-			}
 
 			// Keeps both camera rigs pointed at the object found by the "bus" tag.
 			camera1.transform.position = player.transform.position;
@@ -135,15 +99,14 @@ namespace EVP{
 			// nothing has that tag, later lines throw.
 			yield return new WaitForSeconds(0.1f);
 			player = GameObject.FindGameObjectWithTag ("bus");
-			// Free mode hides all levels and uses the level 13 start point; the level switch below
-			// can still move the vehicle again.
+			// Free mode hides all levels and uses the level 13 start point.
 			if(free)
 			{
 				allLevels.SetActive(false);
 				player.transform.position=ref13.transform.position;
 				player.transform.rotation = ref13.transform.rotation;
 			}
-			if (sceneManager.level == 1) {
+			else if (sceneManager.level == 1) {
 				level1 ();
 			} else if (sceneManager.level == 2) {
 				level2 ();
