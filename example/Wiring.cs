@@ -21,7 +21,8 @@ public static class Wiring
     {
         if (type == typeof(GameObject)) return new GameObject(name);
         if (type == typeof(Transform)) return new GameObject(name).transform;
-        if (typeof(Component).IsAssignableFrom(type)) return new GameObject(name).AddComponent(type);
+        if (typeof(Component).IsAssignableFrom(type))
+            return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(new GameObject(name), null);
         var asset = (UnityEngine.Object)Activator.CreateInstance(type);
         asset.name = name;
         return asset;

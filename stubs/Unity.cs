@@ -54,7 +54,7 @@ namespace UnityEngine
         public Transform transform => (Transform)components[0];
         public GameObject gameObject => this;
         public bool activeSelf { get; private set; } = true;
-        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        internal bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {
@@ -62,8 +62,7 @@ namespace UnityEngine
             if (!value) PlayerLoop.routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
         }
 
-        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-        public Component AddComponent(Type type) => Attach((Component)Activator.CreateInstance(type));
+        public T AddComponent<T>() where T : Component => (T)Attach(Activator.CreateInstance<T>());
 
         internal Component Attach(Component c)
         {
@@ -236,7 +235,7 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogError(object message) => Console.Error.WriteLine(message);
+        internal static void LogError(object message) => Console.Error.WriteLine(message);
     }
 
     /// <summary>The host's part: runs frames of 1/50 s as the Unity player does.</summary>
