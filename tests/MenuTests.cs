@@ -154,7 +154,7 @@ public class MenuTests : SceneTest
         Run(0.02f);
         Assert.Equal("selection_scene", Application.loadedLevelName);
 
-        var marker = new GameObject("marker");
+        new GameObject("marker");
         levelndscript.totalenemy = 3;
         new GameObject("menu").Wire<sceneManager>().playagain();
         Run(0.02f);
