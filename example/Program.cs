@@ -65,9 +65,7 @@ static class Program
     }
 
     static string LevelsShown() =>
-        string.Join(" ", Enumerable.Range(1, 15).Where(n => Field(locks, "b" + n).activeSelf));
-
-    static GameObject Field(object script, string name) => (GameObject)script.GetType().GetField(name).GetValue(script);
+        string.Join(" ", Enumerable.Range(1, 15).Where(n => locks.Field("b" + n).activeSelf));
 
     static void Build(string scene)
     {
@@ -81,7 +79,7 @@ static class Program
         else if (scene == "selection_scene")
         {
             locks = new GameObject("level buttons").Wire<LOCKMANAGERSCRIPT>();
-            for (int n = 2; n <= 15; n++) Field(locks, "b" + n).SetActive(false);
+            for (int n = 2; n <= 15; n++) locks.Field("b" + n).SetActive(false);
             weather = new GameObject("weather panel").Wire<changeweather>();
         }
         else if (scene == "scene 1")
@@ -101,7 +99,7 @@ static class Program
         level.player = bus;
         level.camera1.AddComponent<RCCCarCamera>();
         level.camera2.AddComponent<RCCCameraOrbit>();
-        for (int n = 1; n <= 15; n++) Field(level, "L" + n).SetActive(false);
+        for (int n = 1; n <= 15; n++) level.Field("L" + n).SetActive(false);
         level.city.SetActive(false);
         level.offroad.SetActive(false);
         level.ref1.transform.position = new Vector3(120, 0, 40);

@@ -17,6 +17,9 @@ public static class Wiring
         return script;
     }
 
+    /// <summary>The object a script's public field holds, by the field's name.</summary>
+    public static GameObject Field(this Component script, string name) => (GameObject)script.GetType().GetField(name).GetValue(script);
+
     static UnityEngine.Object Make(Type type, string name)
     {
         if (type == typeof(GameObject)) return new GameObject(name);

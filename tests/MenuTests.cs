@@ -75,17 +75,14 @@ public class MenuTests : SceneTest
     {
         PlayerPrefs.SetInt("unlock", unlock);
         var locks = new GameObject("locks").Wire<LOCKMANAGERSCRIPT>();
-        for (int n = 2; n <= 15; n++) Hide(Button(locks, "b", n));
+        for (int n = 2; n <= 15; n++) Hide(locks.Field("b" + n));
         Run(0.02f);
         for (int n = 2; n <= 15; n++)
         {
-            Assert.Equal(System.Array.IndexOf(shown, n) >= 0, Button(locks, "b", n).activeSelf);
-            Assert.Equal(System.Array.IndexOf(shown, n) < 0, Button(locks, "lock", n).activeSelf);
+            Assert.Equal(System.Array.IndexOf(shown, n) >= 0, locks.Field("b" + n).activeSelf);
+            Assert.Equal(System.Array.IndexOf(shown, n) < 0, locks.Field("lock" + n).activeSelf);
         }
     }
-
-    static GameObject Button(LOCKMANAGERSCRIPT locks, string kind, int n) =>
-        (GameObject)typeof(LOCKMANAGERSCRIPT).GetField(kind + n).GetValue(locks);
 
     [Fact]
     public void MissionsSetTheLevelAndFourteenAndFifteenLoadTheirScenes()
