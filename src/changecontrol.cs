@@ -43,6 +43,7 @@ public class changecontrol : MonoBehaviour
         }
 
         player1.GetComponent<RCCCarControllerV2>().disablesteering();
+        b = false;
 
     }
 
