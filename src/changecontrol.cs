@@ -3,7 +3,7 @@ using UnityEngine;
 public class changecontrol : MonoBehaviour
 {
     public GameObject player1;
-    bool b;
+    bool steering;
 
     // Use this for initialization
     void Start()
@@ -21,8 +21,8 @@ public class changecontrol : MonoBehaviour
     public void changeControl1()
     {
         player1 = GameObject.FindGameObjectWithTag("bus");
-        b = !b;
-        if (b)
+        steering = !steering;
+        if (steering)
         {
 
             player1.GetComponent<RCCCarControllerV2>().enablesteering();
@@ -43,7 +43,7 @@ public class changecontrol : MonoBehaviour
         }
 
         player1.GetComponent<RCCCarControllerV2>().disablesteering();
-        b = false;
+        steering = false;
 
     }
 
