@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class indicator : MonoBehaviour {
-	bool my;
+	bool indicatoron;
 	
 	public GameObject other1;
 	public GameObject m;
@@ -28,8 +28,8 @@ public class indicator : MonoBehaviour {
 	}
 
 	public void indi(){
-			my = !my;
-			if (my) {
+			indicatoron = !indicatoron;
+			if (indicatoron) {
 				
 				m.GetComponent<Animator> ().enabled = true;
 				
@@ -44,7 +44,7 @@ public class indicator : MonoBehaviour {
 				Player0i.SetActive(false);
 				GreenBus0i.SetActive(false);
 			}
-			if (!my) {
+			if (!indicatoron) {
 				mi.SetActive(false);
 				doubledeckerMi.SetActive(false);
 				PLayerMi.SetActive(false);
