@@ -8,7 +8,7 @@ public class drop : MonoBehaviour {
 	public GameObject controlchange;
 	public AudioClip impact;
 	public AudioSource audio;
-	int i;
+	int entries;
 	public static bool drop1;
 	public GameObject animatedcam;
 	public GameObject rcccam;
@@ -53,9 +53,9 @@ public class drop : MonoBehaviour {
 				controlchange = GameObject.Find("control change Button");
 
             gola.SetActive(false);
-			i++;
-			if (i < 2) {
-				Debug.Log (i);
+			entries++;
+			if (entries < 2) {
+				Debug.Log (entries);
 				passangers.SetActive (true);
 				passangers1.SetActive (true);
 				passangers2.SetActive (true);
