@@ -32,14 +32,14 @@ public class thundermanager : MonoBehaviour {
        
 		while (true) {
 			Debug.Log ("coroutine called");
-			float i = Random.Range (2, 3.9f);
-			int t = Random.Range (0, 2);
-			yield return new WaitForSeconds (i);
+			float wait = Random.Range (2, 3.9f);
+			int sound = Random.Range (0, 2);
+			yield return new WaitForSeconds (wait);
 			gameObject.transform.localScale = new Vector3 (0, 0, 0);
-			yield return new WaitForSeconds (i);
+			yield return new WaitForSeconds (wait);
 			gameObject.transform.localScale = new Vector3 (1, 1, 1);
 
-			if (t == 0) {
+			if (sound == 0) {
 				audio.PlayOneShot (thundersound, 0.7f);
 			} else {
 				audio.PlayOneShot (thunder2, 0.7f);
